@@ -44,9 +44,9 @@ public class Jumping_Platform : MonoBehaviour
         this_go = null;
         if(bd.lose) 
         {
-            if(!bd.arrow_touch && !last_check)
+            if(bd.arrow_touch && !last_check)
             {
-                // Unless arrow_touch or last_check is set, the hero is put on bd.Arrow.
+                // When an arrow hit the hero and last_check is not set, the hero is put on bd.Arrow.
                 Pers.transform.position = bd.Arrow.transform.position;
             }
             Pers.GetComponent<Animator>().Play("Lose");
