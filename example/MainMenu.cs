@@ -74,11 +74,11 @@ public class MainMenu
         var start = SceneManager.GetActiveScene();
         PlayerLoop.Frame();
         scene.Print();
-        for (string line; (line = Console.ReadLine()) != null;)
+        for (string line; (line = Console.ReadLine()?.Trim()) != null;)
         {
-            if (line.Trim().Length == 0) continue;
-            Console.WriteLine($"> {line.Trim()}");
-            scene.Click(line.Trim());
+            if (line.Length == 0) continue;
+            Console.WriteLine($"> {line}");
+            scene.Click(line);
             PlayerLoop.Frame();
             if (quit)
             {

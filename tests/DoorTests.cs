@@ -3,7 +3,6 @@ using Xunit;
 
 public class DoorTests : GameTest
 {
-    static bool Solid(GameObject go) => go.GetComponent<BoxCollider2D>().enabled;
 
     Btn_Dop_Anim Trigger(int n, GameObject[] mass, GameObject arrow = null, AudioSource sound = null) =>
         Thing<Btn_Dop_Anim>("bd", bd, "Hero", hero, "Go_Mass", mass, "AS", sound ?? Sound(), "Arrow", arrow, "number_of_btn", n);

@@ -7,7 +7,6 @@ using Xunit;
 
 public class FinalTests : GameTest
 {
-    static bool Solid(GameObject go) => go.GetComponent<BoxCollider2D>().enabled;
     static bool Animated(GameObject go) => go.GetComponent<Animator>().enabled;
     static GameObject Orb => GameObject.FindGameObjectWithTag("Orb");
 

@@ -37,6 +37,7 @@ public abstract class GameTest
     protected static Text Label() => new GameObject().AddComponent<Text>();
     protected static Text[] Labels(int n) => Array.ConvertAll(new int[n], _ => Label());
     protected static string State(GameObject go) => go.GetComponent<Animator>().state;
+    protected static bool Solid(GameObject go) => go.GetComponent<BoxCollider2D>().enabled;
     protected static void Click(Component c) => c.gameObject.SendMessage("OnMouseDown");
     protected static void Touch(Component c, GameObject who) => c.gameObject.SendMessage("OnTriggerEnter2D", who.GetComponent<Collider2D>());
 

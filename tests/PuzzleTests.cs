@@ -10,7 +10,6 @@ public class PuzzleTests : GameTest
 
     public PuzzleTests() => (door, spq) = (Thing(), new[] { Thing(), Thing() });
 
-    static bool Solid(GameObject go) => go.GetComponent<BoxCollider2D>().enabled;
     bool All(Sprite s) => spq.All(q => q.GetComponent<SpriteRenderer>().sprite == s);
 
     Rnd_Btn_Logica[] Ordered_buttons_in_order()

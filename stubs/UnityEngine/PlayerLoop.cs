@@ -8,7 +8,8 @@ namespace UnityEngine
 {
     public static class PlayerLoop
     {
-        public const float Step = 1f / 60;
+        const int FramesPerSecond = 60;
+        public const float Step = 1f / FramesPerSecond;
         internal static readonly List<GameObject> objects = new();
         internal static readonly List<Coroutine> coroutines = new();
         internal static long frame;
@@ -22,7 +23,7 @@ namespace UnityEngine
         public static void Frame()
         {
             frame++;
-            time = frame / 60.0;
+            time = frame / (double)FramesPerSecond;
             Time.deltaTime = Step;
             objects.RemoveAll(o => o.destroyed);
             for (MonoBehaviour[] todo; (todo = Live().Where(b => !b.awakened).ToArray()).Length > 0;)
