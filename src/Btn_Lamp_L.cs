@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Pressing lights every lamp in Light, opens Door and plays both sounds.
+/// Pressing lights every lamp in Light, opens Door and plays both sounds; pressing again closes Door.
 /// </summary>
 public class Btn_Lamp_L : MonoBehaviour
 {
@@ -40,6 +40,7 @@ public class Btn_Lamp_L : MonoBehaviour
                 Door.GetComponent<Animator>().Play("Gate_Closed");
                 Door.GetComponent<BoxCollider2D>().enabled = true;
             }
+            door_open = !door_open;
             // Volume is read from bd on each press, so a changed setting takes effect at once.
             AS[0].volume = bd.vlm;
             AS[1].volume = bd.vlm;

@@ -34,6 +34,7 @@ public class Btn_Logica : MonoBehaviour
                 Door.GetComponent<Animator>().Play("Gate_Closed");
                 Door.GetComponent<BoxCollider2D>().enabled = true;
             }
+            door_open = !door_open;
             // AS needs two entries: 0 is the gate sound, 1 is the button click.
             AS[0].volume = bd.vlm;
             AS[1].volume = bd.vlm;

@@ -57,6 +57,9 @@ public class DoorTests : GameTest
             Assert.True(s[0].isPlaying && s[1].isPlaying && s[0].volume == .4f && s[1].volume == .4f);
         }
         Assert.True(lamps[0].activeSelf && lamps[1].activeSelf);
+        Touch(gate, hero);
+        Touch(lit, hero);
+        Assert.Equal(("Gate_Closed", true, "Gate_Closed", true), (State(door), Solid(door), State(lampDoor), Solid(lampDoor)));
     }
 
     [Fact]
