@@ -30,7 +30,8 @@ public class Finding_Zone : MonoBehaviour
                     Key.SetActive(true);
                     // Unparenting first keeps the key alive when this zone is destroyed.
                     Key.transform.SetParent(null);
-                    Destroy(this.gameObject);
+                    // Destroyed after 3 s so the sound on AS can finish.
+                    Destroy(this.gameObject, 3f);
                 }
             }
         }

@@ -60,7 +60,9 @@ public class ItemTests : GameTest
         Assert.True(!key.activeSelf && zone != null && !sound.isPlaying);
         bd.loupe = true;
         Click(zone);
-        Assert.True(key.activeSelf && key != null && zone == null && sound.isPlaying);
+        Assert.True(key.activeSelf && sound.isPlaying);
+        PlayerLoop.Run(3);
+        Assert.True(key != null && zone == null);
     }
 
     Start_Lvl_With_Loupe Start_loupe_level(int zones, Text txt, params object[] fields)

@@ -12,6 +12,7 @@ namespace UnityEngine
         public const float Step = 1f / FramesPerSecond;
         internal static readonly List<GameObject> objects = new();
         internal static readonly List<Coroutine> coroutines = new();
+        internal static readonly List<(Object obj, double at)> doomed = new();
         internal static long frame;
         internal static double time;
 
@@ -42,6 +43,11 @@ namespace UnityEngine
                 if (Alive(b) && b.enabled) b.Call("Update");
             foreach (var c in coroutines.ToArray())
                 if (coroutines.Contains(c) && c.Ready) c.Step();
+            foreach (var d in doomed.Where(d => time >= d.at - 1e-6).ToArray())
+            {
+                doomed.Remove(d);
+                Object.Destroy(d.obj);
+            }
             SceneManager.Apply();
         }
 
@@ -50,6 +56,7 @@ namespace UnityEngine
             foreach (var o in objects.ToArray()) Object.Destroy(o);
             objects.Clear();
             coroutines.Clear();
+            doomed.Clear();
             SceneManager.Reset();
         }
 
