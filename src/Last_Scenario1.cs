@@ -13,7 +13,7 @@ public class Last_Scenario1 : MonoBehaviour
     [SerializeField] private BD bd;
     [SerializeField] private Text[] txt;
     [SerializeField] private GameObject[] GO;
-    [SerializeField] private AudioSource[] AS; // 0 - main musici, 1 - battle music
+    [SerializeField] private AudioSource[] AS; // 0 - main music, 1 - battle music
 
     // Start is called before the first frame update
     void Start()
@@ -80,7 +80,7 @@ public class Last_Scenario1 : MonoBehaviour
         yield return new WaitForSeconds(3f);
         txt[0].GetComponent<Text>().text = string.Empty;
         txt[1].GetComponent<Text>().text = string.Empty;
-        // Per the field comment, AS[0] is the main music; it starts together with GO[0].
+        // AS[0], the main music, starts together with GO[0].
         AS[0].Play();
         GO[0].SetActive(true);
         yield return new WaitForSeconds(1f);
@@ -89,7 +89,7 @@ public class Last_Scenario1 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         GO[1].SetActive(false);
         GO[2].SetActive(true);
-        // AS[1], the battle music per the field comment, starts as GO[2] appears.
+        // AS[1], the battle music, starts as GO[2] appears.
         AS[1].Play();
         if (bd.lang == 0)
         {
