@@ -65,14 +65,14 @@ public class Start_Level : MonoBehaviour
         AS_Music = GameObject.FindGameObjectWithTag("Music_in_Game");
         // The persistent music object is found by tag, so the first scene must create it before
         // this runs.
-        if ((new_m) && (AS_Music != null))
+        if (new_m && AS_Music != null)
         {
             AS_Music.GetComponent<AudioSource>().clip = AC;
             AS_Music.GetComponent<AudioSource>().Play();
         }
 
-        // BD outlives scenes, so every flag is cleared here to keep a new level from inheritance
-        // of the last one's keys, doors and puzzles.
+        // BD outlives scenes, so every flag is cleared here to keep a new level from inheriting
+        // the last one's keys, doors and puzzles.
         bd.key = false;
         bd.loupe = false;
         bd.kirka = false;
